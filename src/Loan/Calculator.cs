@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace FinancingCalculator.Core.Loan
 {
@@ -44,7 +43,7 @@ namespace FinancingCalculator.Core.Loan
             {
                 // Restores the original day where the calendar allows, e.g. Jan 31 to Feb 28 to
                 // Mar 31 when day is 31.
-                return new DateTime(date.Year, date.Month, System.Math.Min(day, DateTime.DaysInMonth(date.Year, date.Month)));
+                return new DateTime(date.Year, date.Month, Math.Min(day, DateTime.DaysInMonth(date.Year, date.Month)));
             }
 
             return date;
