@@ -13,7 +13,7 @@ namespace FinancingCalculator.Core.Deposit
             var savemonths = depositInfo.Days / 30;
             // Sum of 1..n month counts, since the k-th deposit earns n-k+1 months; e.g. 12
             // deposits give 78.
-            var weight = (decimal)(savemonths + 1) / 2.0m * savemonths;
+            var weight = (savemonths + 1) / 2.0m * savemonths;
             var rate = depositInfo.YearRate / 12 / 100;
 
             var interest = decimal.Round(depositInfo.Amount * weight * rate, 2);
