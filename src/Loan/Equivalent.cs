@@ -92,15 +92,13 @@ namespace FinancingCalculator.Core.Loan
                 repayDate = NextMonth(repayDate, day);
             }
 
-            {
-                // Totals are read from the last row because every row carries running sums.
-                MonthItem lastItem = monthItems[monthItems.Count - 1];
-                repayment.TotalInterest = lastItem.CumulativeInterest;
-                repayment.TotalRepayment = lastItem.CumulativeRepayment;
-                repayment.MonthItems = monthItems;
+            // Totals are read from the last row because every row carries running sums.
+            MonthItem lastItem = monthItems[monthItems.Count - 1];
+            repayment.TotalInterest = lastItem.CumulativeInterest;
+            repayment.TotalRepayment = lastItem.CumulativeRepayment;
+            repayment.MonthItems = monthItems;
 
-                return repayment;
-            }
+            return repayment;
         }
 
         #region 得到每月等额还款额 MonthAmount(月还款额)
@@ -123,7 +121,7 @@ namespace FinancingCalculator.Core.Loan
             // conversion throws.
             var result = (Double)balance * monthRateDouble * pow / (pow - 1.0);
 
-            return (Decimal)Round((Decimal)result);
+            return Round((Decimal)result);
         }
         #endregion
     }
